@@ -1,0 +1,63 @@
+using System;
+using System.Configuration;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace WindowsApp1.My
+{
+	[System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
+	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+	internal sealed class MySettings : System.Configuration.ApplicationSettingsBase
+	{
+		[System.Diagnostics.DebuggerNonUserCode]
+		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+		private static void AutoSaveSettings(object sender, EventArgs e)
+		{
+			if (MyProject.Application.SaveMySettingsOnExit)
+			{
+				MySettings.Default.Save();
+			}
+		}
+
+		private static bool addedHandler;
+
+		private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+
+		public MySettings() : base()
+		{
+		}
+
+		public static MySettings Default
+		{
+			get
+			{
+				if (!MySettings.addedHandler)
+				{
+					object obj = MySettings.addedHandlerLockObject;
+					ObjectFlowControl.CheckForSyncLockOnValueType(obj);
+					bool flag = false;
+					try
+					{
+						Monitor.Enter(obj, ref flag);
+						if (!MySettings.addedHandler)
+						{
+							MyProject.Application.Shutdown += new Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(MySettings.AutoSaveSettings);
+							MySettings.addedHandler = true;
+						}
+					}
+					finally
+					{
+						if (flag)
+						{
+							Monitor.Exit(obj);
+						}
+					}
+				}
+				return MySettings.defaultInstance;
+			}
+		}
+
+		private static MySettings defaultInstance = ((MySettings)SettingsBase.Synchronized(new MySettings()));
+	}
+}
