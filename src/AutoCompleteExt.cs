@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -7,6 +8,9 @@ namespace WindowsApp1
 	public class AutoCompleteExt
 	{
         public static Guid CLSID_AutoComplete = new Guid("{00BB2763-6A77-11D0-A535-00C04FD7D062}");
+
+        // The object that Enable bound to each window handle, kept for Disable.
+        private static readonly Dictionary<IntPtr, IAutoComplete2> bound = new Dictionary<IntPtr, IAutoComplete2>();
 
         public AutoCompleteExt()
         {
@@ -26,6 +30,8 @@ namespace WindowsApp1
             // A zero handle means no window, so nothing is created or enabled.
             if (controlHandle != IntPtr.Zero)
             {
+                // An object that an earlier call bound to this window is turned off first.
+                Disable(controlHandle);
                 IAutoComplete2 iAutoComplete2 = null;
                 try
                 {
@@ -36,11 +42,12 @@ namespace WindowsApp1
                                     items, "", "");
                     int resultOpt = iAutoComplete2.SetOptions(options);
                     int res = iAutoComplete2.Enable(true);
+                    bound[controlHandle] = iAutoComplete2;
+                    iAutoComplete2 = null;
                 }
                     finally
                 {
-                    // Releasing here drops only this wrapper's reference; the object bound by Init
-                    // keeps its own references to the edit control.
+                    // Only an object that was not bound is released here; Disable lets go of a bound one.
                     if (iAutoComplete2 != null)
                         Marshal.ReleaseComObject(iAutoComplete2);
                 }
@@ -49,20 +56,18 @@ namespace WindowsApp1
 
         public static void Disable(IntPtr controlHandle)
         {
-            if (controlHandle != IntPtr.Zero)
+            IAutoComplete2 iAutoComplete2;
+            // Only the object that Enable bound to this handle is turned off, then let go.
+            if (bound.TryGetValue(controlHandle, out iAutoComplete2))
             {
-                IAutoComplete2 iAutoComplete2 = null;
+                bound.Remove(controlHandle);
                 try
                 {
-                    // This is a new object, not the one bound in Enable, and it is never
-                    // initialized on the handle.
-                    iAutoComplete2 = (IAutoComplete2)GetAutoComplete();
                     int res = iAutoComplete2.Enable(false);
                 }
                 finally
                 {
-                    if (iAutoComplete2 != null)
-                        Marshal.ReleaseComObject(iAutoComplete2);
+                    Marshal.ReleaseComObject(iAutoComplete2);
                 }
             }
         }

@@ -48,6 +48,31 @@ namespace WindowsApp1.Tests
                 Assert.Contains($"autosuggest on for window 0x{tb.Handle.ToInt64():x}, options 0x33, words: one two three\n", output);
                 Assert.Equal(AutoCompleteMode.None, tb.AutoCompleteMode);
                 Assert.Empty(tb.AutoCompleteCustomSource);
+                form.DisableAutoSuggest(tb);
+            }
+        }
+
+        [Fact]
+        public void DisableTurnsOffTheObjectThatEnableBoundToTheWindow()
+        {
+            using (var form = new Form1())
+            {
+                var tb = (TextBox)form.Controls["TextBox1"];
+                string window = $"window 0x{tb.Handle.ToInt64():x}";
+
+                Assert.Equal("", StandIn.Output(() => form.DisableAutoSuggest(tb)));
+
+                string output = StandIn.Output(() =>
+                {
+                    form.EnableAutoSuggest(tb, Words);
+                    form.EnableAutoSuggest(tb, Words);
+                    form.DisableAutoSuggest(tb);
+                });
+
+                string on = $"autosuggest on for {window}, options 0x33, words: one two three\n";
+                string off = $"autosuggest off for {window}\n";
+                Assert.Equal(on + off + on + off, output.Replace("ole32 stand-in: ", ""));
+                Assert.Empty(tb.AutoCompleteCustomSource);
             }
         }
     }
