@@ -52,7 +52,7 @@ namespace WindowsApp1
             checked
             {
                 currentPosition += celt;
-                return currentPosition > StringList.Length - 1 ? 1 : 0;
+                return currentPosition > StringList.Length ? 1 : 0;
             }
         }
     }
