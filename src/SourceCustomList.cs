@@ -14,11 +14,11 @@ namespace WindowsApp1
 
         public void Clone(out UCOMIEnumString ppenum)
         {
-            SourceCustomList sourceCustomList1 = new SourceCustomList();
+            SourceCustomList clone = new SourceCustomList();
             // The clone keeps the current position, so it resumes where this enumerator stopped.
-            sourceCustomList1.currentPosition = currentPosition;
-            sourceCustomList1.StringList = (string[])StringList.Clone();
-            ppenum = (UCOMIEnumString)sourceCustomList1;
+            clone.currentPosition = currentPosition;
+            clone.StringList = (string[])StringList.Clone();
+            ppenum = clone;
         }
 
         public int Next(int celt, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPWStr, SizeParamIndex = 0)] string[] rgelt, out int pceltFetched)
@@ -26,11 +26,11 @@ namespace WindowsApp1
             pceltFetched = 0;
             // Copies at most celt strings, stopping early when the list runs out; an empty list
             // yields zero fetched.
-            while (currentPosition <= checked(StringList.Length - 1) && pceltFetched < celt)
+            while (currentPosition < StringList.Length && pceltFetched < celt)
             {
                 rgelt[pceltFetched] = StringList[currentPosition];
-                pceltFetched = checked(pceltFetched + 1);
-                currentPosition = checked(currentPosition + 1);
+                pceltFetched++;
+                currentPosition++;
             }
             // Returns 0 (S_OK) only when exactly celt strings were filled, otherwise 1 (S_FALSE),
             // as enumerators report a short batch.
