@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace WindowsApp1
@@ -18,9 +17,7 @@ namespace WindowsApp1
 
         private static object GetAutoComplete()
         {
-            var clsid = Type.GetTypeFromCLSID(CLSID_AutoComplete);
-            var instance = Activator.CreateInstance(clsid);
-            return instance;
+            return Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_AutoComplete));
         }
 
         public static void Enable(IntPtr controlHandle,
@@ -38,14 +35,14 @@ namespace WindowsApp1
                     // Each call creates a fresh COM autocomplete object; the cast fails with
                     // InvalidCastException if it lacks IAutoComplete2.
                     iAutoComplete2 = (IAutoComplete2)GetAutoComplete();
-                    int resultInit = iAutoComplete2.Init(controlHandle,
+                    iAutoComplete2.Init(controlHandle,
                                     items, "", "");
-                    int resultOpt = iAutoComplete2.SetOptions(options);
-                    int res = iAutoComplete2.Enable(true);
+                    iAutoComplete2.SetOptions(options);
+                    iAutoComplete2.Enable(true);
                     bound[controlHandle] = iAutoComplete2;
                     iAutoComplete2 = null;
                 }
-                    finally
+                finally
                 {
                     // Only an object that was not bound is released here; Disable lets go of a bound one.
                     if (iAutoComplete2 != null)
@@ -63,7 +60,7 @@ namespace WindowsApp1
                 bound.Remove(controlHandle);
                 try
                 {
-                    int res = iAutoComplete2.Enable(false);
+                    iAutoComplete2.Enable(false);
                 }
                 finally
                 {
