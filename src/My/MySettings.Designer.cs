@@ -1,8 +1,5 @@
 using System;
 using System.Configuration;
-using System.Runtime.CompilerServices;
-using System.Threading;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace WindowsApp1.My
 {
@@ -22,7 +19,7 @@ namespace WindowsApp1.My
 
 		private static bool addedHandler;
 
-		private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+		private static object addedHandlerLockObject = new object();
 
 		public MySettings() : base()
 		{
@@ -34,23 +31,12 @@ namespace WindowsApp1.My
 			{
 				if (!MySettings.addedHandler)
 				{
-					object obj = MySettings.addedHandlerLockObject;
-					ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-					bool flag = false;
-					try
+					lock (MySettings.addedHandlerLockObject)
 					{
-						Monitor.Enter(obj, ref flag);
 						if (!MySettings.addedHandler)
 						{
 							MyProject.Application.Shutdown += new Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(MySettings.AutoSaveSettings);
 							MySettings.addedHandler = true;
-						}
-					}
-					finally
-					{
-						if (flag)
-						{
-							Monitor.Exit(obj);
 						}
 					}
 				}
