@@ -193,16 +193,11 @@ namespace WindowsApp1.My
 			[System.Diagnostics.DebuggerHidden]
 			private static T Create__Instance__<T>(T instance) where T : new()
 			{
-				T result;
 				if (instance == null)
 				{
-					result = System.Activator.CreateInstance<T>();
+					return System.Activator.CreateInstance<T>();
 				}
-				else
-				{
-					result = instance;
-				}
-				return result;
+				return instance;
 			}
 			[System.Diagnostics.DebuggerHidden]
 			private void Dispose__Instance__<T>(ref T instance)
