@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Linq;
 
 namespace WindowsApp1
